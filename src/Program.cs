@@ -46,6 +46,13 @@ namespace VPSManager
         public System.Collections.Generic.List<StepStatusData> Steps { get; set; }
     }
 
+    public class StepStatusData
+    {
+        public string Name { get; set; }
+        public StepStatus Status { get; set; }
+        public string ErrorMessage { get; set; }
+    }
+
     // Modo de selección para pasos opcionales
     public enum StepSelectionMode
     {
